@@ -1,0 +1,48 @@
+namespace Elrolor.Client.Communication.Core
+{
+    /// <summary>
+    /// дата процессинг степ
+    /// </summary>
+    public enum DataProcessingStep
+    {
+        /// <summary>
+        /// разконнект
+        /// </summary>
+        Disconnected = 0xFF,
+
+        /// <summary>
+        /// войд
+        /// </summary>
+        Logged = 0x01,
+
+        /// <summary>
+        /// войдическ
+        /// </summary>
+        Logging = 0x00,
+
+        /// <summary>
+        /// с хттп прокси
+        /// </summary>
+        HttpProxyConnecting = 0x60,
+
+        /// <summary>
+        /// конект сна 4
+        /// </summary>
+        Sock4Connecting = 0x40,
+
+        /// <summary>
+        /// сок5 инизиализинг
+        /// </summary>
+        Sock5Initializing = 0x50,
+
+        /// <summary>
+        /// с сок5 Конакшнинг
+        /// </summary>
+        Sock5Connecting = 0x52,
+
+        /// <summary>
+        /// сок5 Конект
+        /// </summary>
+        Sock5Connected = 0x51
+    }
+}
