@@ -1,0 +1,1 @@
+namespace Elrolor.Busines.Model { public class MarketData { } }

@@ -1,0 +1,1 @@
+namespace Interfax.Elrolor.Communication { public interface IDataSectionResult { } }
