@@ -1,14 +1,24 @@
 namespace Server
 {
+    using System;
+    using System.Collections.Generic;
     using System.Net;
 
     /// <summary>
-    /// The Http part of the stand-in server (to be written).
+    /// The HTTP part: each service path has a route that answers from the data folder.
     /// </summary>
-    public sealed class HttpPart
+    public sealed partial class HttpPart
     {
+        private readonly string dataDir;
+
+        private readonly Dictionary<string, Func<HttpListenerRequest, HttpListenerResponse, byte[]>> routes =
+            new Dictionary<string, Func<HttpListenerRequest, HttpListenerResponse, byte[]>>(StringComparer.OrdinalIgnoreCase);
+
         public HttpPart(string dataDir)
         {
+            this.dataDir = dataDir;
+            this.AddJsonRoutes();
+            this.AddArchiveRoutes();
         }
 
         /// <summary>
@@ -16,7 +26,12 @@ namespace Server
         /// </summary>
         public byte[] Handle(HttpListenerRequest request, HttpListenerResponse response)
         {
-            return null;
+            Func<HttpListenerRequest, HttpListenerResponse, byte[]> route;
+            return this.routes.TryGetValue(request.Url.AbsolutePath, out route) ? route(request, response) : null;
         }
+
+        partial void AddJsonRoutes();
+
+        partial void AddArchiveRoutes();
     }
 }
