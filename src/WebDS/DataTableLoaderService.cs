@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Net;
 using Elrolor.Busines.Model;
-using Elrolor.Busines.Model.Templates.Structures;
 using NLog;
 
 namespace Elrolor.Client.Communication.WebDS

@@ -28,8 +28,8 @@ namespace Elrolor.Client.Communication.WebDS
 		/// Maps each in-flight client to its cancel action; guarded by locking the dictionary
 		/// itself because completions arrive on other threads.
 		/// </summary>
-		private readonly Dictionary<IDisposable, Action> _cancalators =
-			new Dictionary<IDisposable, Action>();
+		private readonly Dictionary<IDisposable, System.Action> _cancalators =
+			new Dictionary<IDisposable, System.Action>();
 
 		private readonly Uri _ondemandUri;
 		private readonly WebProxy _proxy;
@@ -64,7 +64,7 @@ namespace Elrolor.Client.Communication.WebDS
 		{
 			lock (_cancalators)
 			{
-				foreach (KeyValuePair<IDisposable, Action> pair in _cancalators)
+				foreach (KeyValuePair<IDisposable, System.Action> pair in _cancalators)
 				{
 					pair.Value();
 					pair.Key.Dispose();
@@ -214,7 +214,7 @@ namespace Elrolor.Client.Communication.WebDS
 			}
 			else
 			{
-				LoadHistoryAsync(shapshotParams,
+				LoadHistoryAsync<MarketData>(shapshotParams,
 				                 LoadHistoryAsync_Completed<MarketData>,
 				                 settings, symbolName);
 			}
@@ -306,7 +306,7 @@ namespace Elrolor.Client.Communication.WebDS
 				                                                        			if (_errorReport.ShowMessageResult ==
 				                                                        			    Custom.ServiceErrorReportResult.Retry)
 				                                                        			{
-				                                                        				LoadHistoryAsync(queryParams,
+				                                                        				LoadHistoryAsync<T>(queryParams,
 				                                                        				                 LoadHistoryAsync_Completed
 				                                                        				                 	<T>,
 				                                                        				                 originParams.Value,
@@ -338,7 +338,7 @@ namespace Elrolor.Client.Communication.WebDS
 				                                                        		                                        			Custom.ServiceErrorReportResult
 				                                                        		                                        			.Retry)
 				                                                        		                                        	{
-				                                                        		                                        		LoadHistoryAsync(
+				                                                        		                                        		LoadHistoryAsync<T>(
 				                                                        		                                        			(QuoteService.
 					                                                        		                                        		                                        				IHistoryParams
 					                                                        		                                        		                                        				)
@@ -406,7 +406,7 @@ namespace Elrolor.Client.Communication.WebDS
 					else
 						args.ResultType =
 								originParams.Value.Freq == 0
-								? LoadCompleteEventArgs.HistoryType.Trade
+								? LoadCompleteEventArgs.HistoryType.Trades
 								: LoadCompleteEventArgs.HistoryType.Snapshot;
 
 					//Отправляем результат обработки
