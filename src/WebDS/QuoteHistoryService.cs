@@ -360,7 +360,7 @@ namespace Elrolor.Client.Communication.WebDS
 				                                                        		                                        			EventArgs
 				                                                        		                                        				.Empty);
 				                                                        		                                        },
-				                                                        		                        e.UserState);
+				                                                        		                        queryParams);
 				                                                        	}
 				                                                        };
 
