@@ -146,4 +146,174 @@ namespace Elrolor.Client.Communication.WebDS.BondCalculatorService {
             }
         }
     }
+
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.17929")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://services.example/Services7/BondCalculatorService")]
+    public partial class CalculateBond : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private long idIssField;
+
+        private decimal priceField;
+
+        /// <remarks/>
+        public long IdIss {
+            get { return this.idIssField; }
+            set { this.idIssField = value; this.RaisePropertyChanged("IdIss"); }
+        }
+
+        /// <remarks/>
+        public decimal Price {
+            get { return this.priceField; }
+            set { this.priceField = value; this.RaisePropertyChanged("Price"); }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.17929")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://api.example/Elrolor7Services/BondCalculatorService")]
+    public partial class ResponseStatus : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private string errorCodeField;
+
+        private string messageField;
+
+        /// <remarks/>
+        public string ErrorCode {
+            get { return this.errorCodeField; }
+            set { this.errorCodeField = value; this.RaisePropertyChanged("ErrorCode"); }
+        }
+
+        /// <remarks/>
+        public string Message {
+            get { return this.messageField; }
+            set { this.messageField = value; this.RaisePropertyChanged("Message"); }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.17929")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://api.example/Elrolor7Services/BondCalculatorService")]
+    public partial class CouponInfo : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private System.DateTime dateField;
+
+        private decimal valueField;
+
+        /// <remarks/>
+        public System.DateTime Date {
+            get { return this.dateField; }
+            set { this.dateField = value; this.RaisePropertyChanged("Date"); }
+        }
+
+        /// <remarks/>
+        public decimal Value {
+            get { return this.valueField; }
+            set { this.valueField = value; this.RaisePropertyChanged("Value"); }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.17929")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://api.example/Elrolor7Services/BondCalculatorService")]
+    public partial class AmortizationInfo : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private System.DateTime dateField;
+
+        private decimal valueField;
+
+        /// <remarks/>
+        public System.DateTime Date {
+            get { return this.dateField; }
+            set { this.dateField = value; this.RaisePropertyChanged("Date"); }
+        }
+
+        /// <remarks/>
+        public decimal Value {
+            get { return this.valueField; }
+            set { this.valueField = value; this.RaisePropertyChanged("Value"); }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.17929")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://api.example/Elrolor7Services/BondCalculatorService")]
+    public partial class OfferInfo : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private int idField;
+
+        private System.DateTime dateField;
+
+        /// <remarks/>
+        public int Id {
+            get { return this.idField; }
+            set { this.idField = value; this.RaisePropertyChanged("Id"); }
+        }
+
+        /// <remarks/>
+        public System.DateTime Date {
+            get { return this.dateField; }
+            set { this.dateField = value; this.RaisePropertyChanged("Date"); }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
 }

@@ -103,4 +103,12 @@ namespace Elrolor.Client.Communication.WebDS.EmitentsService {
             }
         }
     }
+
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class FindEmitentsResult {
+    }
 }

@@ -42,4 +42,10 @@ namespace Elrolor.Client.Communication.WebDS.GraphNewsMessagesService
         ContentBody = 64,
         All = 128,
     }
+
+    [GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+    public class LoadNewsByRtsCodeCompletedEventArgs : System.EventArgs { }
+
+    [GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+    public class LoadNewsCompletedEventArgs : System.EventArgs { }
 }

@@ -8,4 +8,10 @@ namespace Elrolor.Client.Communication.WebDS.PortfolioService
 
     [GeneratedCodeAttribute("wsdl", "4.0.30319.18020")]
     public delegate void SavePortfoliosCompletedEventHandler(object sender, SavePortfoliosCompletedEventArgs e);
+
+    [GeneratedCodeAttribute("wsdl", "4.0.30319.18020")]
+    public class GetUserPortfoliosCompletedEventArgs : System.EventArgs { }
+
+    [GeneratedCodeAttribute("wsdl", "4.0.30319.18020")]
+    public class SavePortfoliosCompletedEventArgs : System.EventArgs { }
 }

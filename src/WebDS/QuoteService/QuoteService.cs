@@ -34,4 +34,16 @@ namespace Elrolor.Client.Communication.WebDS.QuoteService
         
         NoContent = 5,
     }
+
+    [GeneratedCode("wsdl", "4.0.30319.1")]
+    public class LoadSnapshotHistory2CompletedEventArgs : System.EventArgs { }
+
+    [GeneratedCode("wsdl", "4.0.30319.1")]
+    public class LoadSnapshotHistoryCompletedEventArgs : System.EventArgs { }
+
+    [GeneratedCode("wsdl", "4.0.30319.1")]
+    public class LoadTradeHistory2CompletedEventArgs : System.EventArgs { }
+
+    [GeneratedCode("wsdl", "4.0.30319.1")]
+    public class LoadTradeHistoryCompletedEventArgs : System.EventArgs { }
 }

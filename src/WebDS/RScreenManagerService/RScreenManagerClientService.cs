@@ -29,4 +29,16 @@ namespace Elrolor.Client.Communication.WebDS.RScreenManagerService
 
     [GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
     public delegate void UpdateScreenCompletedEventHandler(object sender, AsyncCompletedEventArgs e);
+
+    [GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+    public class CreateFolderCompletedEventArgs : System.EventArgs { }
+
+    [GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+    public class GetScreenCompletedEventArgs : System.EventArgs { }
+
+    [GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+    public class GetScreenListCompletedEventArgs : System.EventArgs { }
+
+    [GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+    public class PutScreenCompletedEventArgs : System.EventArgs { }
 }

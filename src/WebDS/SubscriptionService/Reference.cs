@@ -160,4 +160,42 @@ namespace Elrolor.Client.Communication.WebDS.SubscriptionService {
             }
         }
     }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+    [System.SerializableAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlRootAttribute("SubscriptionDataSet")]
+    public class SubscriptionDataSet : System.Data.DataSet {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://services.marketdata.example/Elrolor7Services/Subscription")]
+    public class SubscriptionResult2 : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private System.DateTime maxIssSubscrDateField;
+
+        private long[] issIdsField;
+
+        public System.DateTime MaxIssSubscrDate {
+            get { return this.maxIssSubscrDateField; }
+            set { this.maxIssSubscrDateField = value; this.RaisePropertyChanged("MaxIssSubscrDate"); }
+        }
+
+        public long[] IssIds {
+            get { return this.issIdsField; }
+            set { this.issIdsField = value; this.RaisePropertyChanged("IssIds"); }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
 }

@@ -20,4 +20,7 @@ namespace Elrolor.Client.Communication.WebDS.SyntetDataService
 
         NoContent = 2,
     }
+
+    [GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+    public class GetInfoCompletedEventArgs : System.EventArgs { }
 }

@@ -14,4 +14,13 @@ namespace Elrolor.Client.Communication.WebDS.SyntheticInstrumentGuide
 
     [GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
     public delegate void SaveInstrumentDescriptionsCompletedEventHandler(object sender, SaveInstrumentDescriptionsCompletedEventArgs e);
+
+    [GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+    public class GetCurrentUserSynteticInstrumentsCompletedEventArgs : System.EventArgs { }
+
+    [GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+    public class GetInstrumentDescriptionsCompletedEventArgs : System.EventArgs { }
+
+    [GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+    public class SaveInstrumentDescriptionsCompletedEventArgs : System.EventArgs { }
 }

@@ -35,4 +35,25 @@ namespace Elrolor.Client.Communication.WebDS.News.NewsFeedService
 
     [GeneratedCodeAttribute("wsdl", "4.0.30319.33440")]
     public delegate void UpdateCompletedEventHandler(object sender, AsyncCompletedEventArgs e);
+
+    [GeneratedCodeAttribute("wsdl", "4.0.30319.33440")]
+    public class GetAlertedNewsCompletedEventArgs : System.EventArgs { }
+
+    [GeneratedCodeAttribute("wsdl", "4.0.30319.33440")]
+    public class GetAllCompletedEventArgs : System.EventArgs { }
+
+    [GeneratedCodeAttribute("wsdl", "4.0.30319.33440")]
+    public class GetByEmitentCodeCompletedEventArgs : System.EventArgs { }
+
+    [GeneratedCodeAttribute("wsdl", "4.0.30319.33440")]
+    public class GetCompletedEventArgs : System.EventArgs { }
+
+    [GeneratedCodeAttribute("wsdl", "4.0.30319.33440")]
+    public class GetHistoricalNewsCompletedEventArgs : System.EventArgs { }
+
+    [GeneratedCodeAttribute("wsdl", "4.0.30319.33440")]
+    public class GetNotificationEmailCompletedEventArgs : System.EventArgs { }
+
+    [GeneratedCodeAttribute("wsdl", "4.0.30319.33440")]
+    public class ShouldBeShownInNewsStreamCompletedEventArgs : System.EventArgs { }
 }
