@@ -97,5 +97,75 @@ namespace Elrolor.Client.Communication.Tests
                 Assert.Equal("New", service.GetMainMenu2("7.2").FirstChild.Attributes["name"].Value);
             }
         }
+
+        [Fact]
+        public void SubscriptionGivesTheDataSetAndTheListHeld()
+        {
+            const string Request = "<maxIssSubscrDate>2026-12-01T00:00:00</maxIssSubscrDate><groups>1,4</groups>";
+            const string Table = "<xs:schema id='SubscriptionDataSet' xmlns='' xmlns:xs='http://www.w3.org/2001/XMLSchema' xmlns:msdata='urn:schemas-microsoft-com:xml-msdata'>"
+                + "<xs:element name='SubscriptionDataSet' msdata:IsDataSet='true'><xs:complexType><xs:choice minOccurs='0' maxOccurs='unbounded'><xs:element name='Subscription'><xs:complexType><xs:sequence>"
+                + "<xs:element name='IssId' type='xs:long' minOccurs='0'/><xs:element name='Level' type='xs:string' minOccurs='0'/></xs:sequence></xs:complexType></xs:element></xs:choice></xs:complexType></xs:element></xs:schema>"
+                + "<diffgr:diffgram xmlns:msdata='urn:schemas-microsoft-com:xml-msdata' xmlns:diffgr='urn:schemas-microsoft-com:xml-diffgram-v1'><SubscriptionDataSet xmlns=''>"
+                + "<Subscription diffgr:id='Subscription1' msdata:rowOrder='0'><IssId>101</IssId><Level>RT</Level></Subscription>"
+                + "<Subscription diffgr:id='Subscription2' msdata:rowOrder='1'><IssId>102</IssId><Level>D15</Level></Subscription></SubscriptionDataSet></diffgr:diffgram>";
+            using (var s = new StandIn())
+            {
+                s.Write("soap/GetSubscription.xml", Answers(Request, "<MaxIssSubscrDate>2026-12-05T10:00:00</MaxIssSubscrDate><Subscription>" + Table + "</Subscription><Groups><int>1</int><int>4</int></Groups>"))
+                 .Write("soap/GetSubscription2.xml", Answers(Request, "<MaxIssSubscrDate>2026-12-05T10:00:00</MaxIssSubscrDate><IssIds><long>101</long><long>102</long></IssIds>"))
+                 .Start();
+                var service = new Subscription { Url = s.Url + "Subscription.asmx" };
+
+                var result = service.GetSubscription(new DateTime(2026, 12, 1), new[] { 1, 4 });
+                Assert.Equal(new DateTime(2026, 12, 5, 10, 0, 0), result.MaxIssSubscrDate);
+                Assert.Equal(new[] { 1, 4 }, result.Groups);
+                var rows = result.Subscription.Tables["Subscription"].Rows;
+                Assert.Equal(new object[] { 101L, "RT", 102L, "D15" }, rows.Cast<System.Data.DataRow>().SelectMany(r => r.ItemArray));
+
+                var result2 = service.GetSubscription2(new DateTime(2026, 12, 1), new[] { 1, 4 });
+                Assert.Equal(new DateTime(2026, 12, 5, 10, 0, 0), result2.MaxIssSubscrDate);
+                Assert.Equal(new[] { 101L, 102L }, result2.IssIds);
+            }
+        }
+
+        [Fact]
+        public void RatingServiceGivesTheRatingsHeld()
+        {
+            const string Period = "<startDate>2026-01-01T00:00:00</startDate><endDate>2026-12-01T00:00:00</endDate>";
+            using (var s = new StandIn())
+            {
+                s.Write("soap/GetRatingListForEmitents.xml", Answers("", "<RatingDescription><Id>3</Id><Name>S&amp;P long-term</Name></RatingDescription>"))
+                 .Write("soap/GetRatingListForInstrumentsExtended.xml", Answers("", "<RatingDescriptionExtended><Id>4</Id><Name>Fitch issue</Name></RatingDescriptionExtended>"))
+                 .Write("soap/GetRatingDataForEmitents.xml", Answers(
+                    "<fininsids>77,78</fininsids><ratingIds>3</ratingIds>",
+                    "<RatingDataDescriptionForEmitent><FininstId>78</FininstId><RatingId>3</RatingId><Value>BBB-</Value><Date>2026-11-20T00:00:00</Date></RatingDataDescriptionForEmitent>"))
+                 .Write("soap/GetRatingHistoryForInstrument.xml", Answers(
+                    "<isin>RU000A0JX0J2</isin>" + Period,
+                    "<RatingDataDescriptionForInstrument><Isin>RU000A0JX0J2</Isin><RatingId>4</RatingId><Value>BB+</Value></RatingDataDescriptionForInstrument>"
+                    + "<RatingDataDescriptionForInstrument><Isin>RU000A0JX0J2</Isin><RatingId>4</RatingId><Value>BBB-</Value></RatingDataDescriptionForInstrument>"))
+                 .Write("soap/GetRatingHistoryForEmitent.xml", Answers(
+                    "<fininstid>78</fininstid>" + Period, "<RatingDataDescriptionForEmitent><FininstId>78</FininstId><Value>A</Value></RatingDataDescriptionForEmitent>"))
+                 .Write("soap/GetRatingsAllowedToExport.xml", Answers("", "<int>3</int><int>4</int>"))
+                 .Write("soap/LogRatingHistoryExportForInstrument.xml", Answers("<fintoolId>9</fintoolId><ratingIds>3,4</ratingIds>" + Period, ""))
+                 .Start();
+                var service = new RatingService { Url = s.Url + "RatingService.asmx" };
+                DateTime start = new DateTime(2026, 1, 1), end = new DateTime(2026, 12, 1);
+
+                Assert.Equal("S&P long-term", service.GetRatingListForEmitents().Single().Name);
+                Assert.Equal(4, service.GetRatingListForInstrumentsExtended().Single().Id);
+                var data = service.GetRatingDataForEmitents(new[] { 77L, 78L }, new[] { 3 }).Single();
+                Assert.Equal(new object[] { 78L, 3, "BBB-", new DateTime(2026, 11, 20) }, new object[] { data.FininstId, data.RatingId, data.Value, data.Date });
+                Assert.Equal(new[] { "BB+", "BBB-" }, service.GetRatingHistoryForInstrument("RU000A0JX0J2", start, end).Select(r => r.Value));
+                Assert.Equal(new[] { 3, 4 }, service.GetRatingsAllowedToExport());
+                service.LogRatingHistoryExportForInstrument(9, new[] { 3, 4 }, start, end);
+
+                GetRatingHistoryForEmitentCompletedEventArgs completed = null;
+                var done = new ManualResetEvent(false);
+                service.GetRatingHistoryForEmitentCompleted += (o, e) => { completed = e; done.Set(); };
+                service.GetRatingHistoryForEmitentAsync(78, start, end, "state");
+                Assert.True(done.WaitOne(10000));
+                Assert.Equal("state", completed.UserState);
+                Assert.Equal("A", completed.Result.Single().Value);
+            }
+        }
     }
 }
