@@ -1,4 +1,4 @@
-using Garrino.Elrolor.Communication;
+using Interfax.Elrolor.Communication;
 using System;
 using System.Collections.Generic;
 using System.Threading;
