@@ -40,10 +40,13 @@ namespace Elrolor.Client.Communication.Core
             this.FormsSyncContext = SynchronizationContext.Current;
         }
 
+        /// <inheritdoc />
         public event Action OnStatusChanged;
 
+        /// <inheritdoc />
         public SynchronizationContext FormsSyncContext { get; private set; }
 
+        /// <inheritdoc />
         public ConnectionState GetConnectionState()
         {
             var connection = this._connection;
@@ -64,16 +67,19 @@ namespace Elrolor.Client.Communication.Core
             }
         }
 
+        /// <inheritdoc />
         public void Connect(IConnectionInfo connectionInfo)
         {
             this.Start(connectionInfo, false);
         }
 
+        /// <inheritdoc />
         public void PingServer(IConnectionInfo connectionInfo)
         {
             this.Start(connectionInfo, true);
         }
 
+        /// <inheritdoc />
         public void Disconnect()
         {
             if (this._connection != null)
@@ -82,6 +88,7 @@ namespace Elrolor.Client.Communication.Core
             }
         }
 
+        /// <inheritdoc />
         public void Reconnect()
         {
             if (this._connection != null)
@@ -90,6 +97,7 @@ namespace Elrolor.Client.Communication.Core
             }
         }
 
+        /// <inheritdoc />
         public uint AddSession(ServerSession serverSession)
         {
             lock (this._sessions)
@@ -99,6 +107,7 @@ namespace Elrolor.Client.Communication.Core
             }
         }
 
+        /// <inheritdoc />
         public void DeleteSession(uint sessionId)
         {
             lock (this._sessions)
@@ -131,6 +140,7 @@ namespace Elrolor.Client.Communication.Core
             }
         }
 
+        /// <inheritdoc />
         public void SendModuleCommand(ServerCommand command, uint sessionId, IList<IDataSectionResult> sections, string alias, bool testMode = false)
         {
             var formatter = this._connection.GetConnectionFormatter();
@@ -140,6 +150,7 @@ namespace Elrolor.Client.Communication.Core
             this._connection.BeginSend(formatter.FormatPacket((int)sessionId, new IDataSectionResult[] { module }.Concat(sections), false));
         }
 
+        /// <inheritdoc />
         public void QueueProcessingData(uint sessionId, IEnumerable<DataSection> incomingSections)
         {
             ServerSession session;
@@ -154,11 +165,13 @@ namespace Elrolor.Client.Communication.Core
             }
         }
 
+        /// <inheritdoc />
         public void QueueProcessingCommand(uint sessionId, SentDataType dataType)
         {
             this.QueueProcessingMessage(sessionId, dataType, null);
         }
 
+        /// <inheritdoc />
         public void QueueProcessingMessage(uint sessionId, SentDataType dataType, string message)
         {
             if (dataType == SentDataType.ADMIN_ERROR)

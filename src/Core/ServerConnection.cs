@@ -95,16 +95,25 @@ namespace Elrolor.Client.Communication.Core
         /// </summary>
         public ConnectionState State { get; private set; }
 
+        /// <summary>
+        /// Коннектор соединения
+        /// </summary>
         public void SetConnector(BaseConnector connector)
         {
             this._connector = connector;
         }
 
+        /// <summary>
+        /// Форматтер до входа
+        /// </summary>
         public IProtocolFormatter GetDefaultFormatter()
         {
             return Formatter;
         }
 
+        /// <summary>
+        /// Форматтер соединения
+        /// </summary>
         public IProtocolFormatter GetConnectionFormatter()
         {
             return Formatter;
@@ -139,6 +148,9 @@ namespace Elrolor.Client.Communication.Core
             }
         }
 
+        /// <summary>
+        /// Сокет подключен?
+        /// </summary>
         public bool IsConnected()
         {
             var socket = this._socket;
@@ -154,12 +166,18 @@ namespace Elrolor.Client.Communication.Core
             new Thread(() => this.Recieve(socket)) { IsBackground = true }.Start();
         }
 
+        /// <summary>
+        /// Убрать из буфера первые байты
+        /// </summary>
         public void CutFirstItem(int count)
         {
             this.Length -= count;
             Array.Copy(this._buffer, count, this._buffer, 0, this.Length);
         }
 
+        /// <summary>
+        /// Секции пакета: канал 1 - команды соединения, прочие - сессиям
+        /// </summary>
         public void ProcessIncomingSections(uint sessionId, IEnumerable<DataSection> sections)
         {
             if (sessionId != 1)
@@ -174,6 +192,9 @@ namespace Elrolor.Client.Communication.Core
             }
         }
 
+        /// <summary>
+        /// Отправка данных
+        /// </summary>
         public void BeginSend(byte[] data)
         {
             lock (this)
@@ -182,17 +203,26 @@ namespace Elrolor.Client.Communication.Core
             }
         }
 
+        /// <summary>
+        /// Отправка пакета с заксоренным телом
+        /// </summary>
         public void SendXoredPacket(byte[] packet)
         {
             ProtocolFormatter.XorBody(packet);
             this.BeginSend(packet);
         }
 
+        /// <summary>
+        /// Ошибка соединения для админа
+        /// </summary>
         public void SetError(string error)
         {
             this._manager.QueueProcessingMessage(1, SentDataType.ADMIN_ERROR, error);
         }
 
+        /// <summary>
+        /// Смена состояния; тестовое соединение закрывается после подключения
+        /// </summary>
         public void ConnectionStateChanged(ConnectionState state)
         {
             this.State = state;
@@ -226,12 +256,18 @@ namespace Elrolor.Client.Communication.Core
             });
         }
 
+        /// <summary>
+        /// Закрыть соединение без переподключения
+        /// </summary>
         public void Disconnect()
         {
             this._disconnected = true;
             this.Close();
         }
 
+        /// <summary>
+        /// Закрыть соединение по причине
+        /// </summary>
         public void DisconnectAfter(ClosingCause cause)
         {
             logger.Trace("Соединение закрыто: {0}", cause);
@@ -257,6 +293,9 @@ namespace Elrolor.Client.Communication.Core
             }
         }
 
+        /// <summary>
+        /// Прием, пока сокет открыт; закрытый сервером сокет - дисконнект
+        /// </summary>
         private void Recieve(Socket socket)
         {
             try
