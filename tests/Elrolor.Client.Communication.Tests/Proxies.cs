@@ -80,7 +80,7 @@ namespace Elrolor.Client.Communication.Tests
         [DllImport("libc")]
         private static extern int kill(int pid, int sig);
 
-        private static int FreePort()
+        internal static int FreePort()
         {
             var l = new TcpListener(IPAddress.Loopback, 0);
             l.Start();
