@@ -1,7 +1,6 @@
 namespace Elrolor.Client.Communication.Tests
 {
     using System;
-    using System.Collections.Concurrent;
     using System.Collections.Generic;
     using System.Data;
     using System.Linq;
@@ -74,13 +73,6 @@ namespace Elrolor.Client.Communication.Tests
             return table;
         }
 
-        internal static T Take<T>(BlockingCollection<T> results)
-        {
-            T result;
-            Assert.True(results.TryTake(out result, 10000), "no answer within 10 s");
-            return result;
-        }
-
         private static string Field(string id, string entity)
         {
             return "<PwrField><Id>" + id + "</Id><EntityId>" + entity + "</EntityId></PwrField>";
@@ -102,6 +94,7 @@ namespace Elrolor.Client.Communication.Tests
         [Fact]
         public void GuideIsTheOneTheServerHolds()
         {
+            using (var ui = new UiThreadContext())
             using (var s = WithGuide())
             {
                 var service = new AtsService { Url = s.Url + "Elrolor7Services/AtsService.asmx" };
@@ -114,13 +107,15 @@ namespace Elrolor.Client.Communication.Tests
                 Assert.Equal("Moscow Region 7.1", service.GetAtsGuideEx("7.1").RegionListEx.Single().Name);
                 Assert.ThrowsAny<SoapException>(() => service.GetAtsGuideEx("6.0"));
 
-                var results = new BlockingCollection<AtsGuide>();
-                service.GetAtsGuideCompleted += (o, e) => results.Add(e.Result);
-                service.GetAtsGuideExCompleted += (o, e) => results.Add(e.Result);
+                AtsGuide fetched = null, fetchedEx = null;
+                service.GetAtsGuideCompleted += (o, e) => fetched = e.Result;
+                service.GetAtsGuideExCompleted += (o, e) => fetchedEx = e.Result;
                 service.GetAtsGuideAsync();
-                Assert.Equal("Moscow Region", Take(results).RegionListEx[0].Name);
+                ui.PumpUntil(() => fetched != null);
+                Assert.Equal("Moscow Region", fetched.RegionListEx[0].Name);
                 service.GetAtsGuideExAsync("7.1");
-                Assert.Equal("Moscow Region 7.1", Take(results).RegionListEx[0].Name);
+                ui.PumpUntil(() => fetchedEx != null);
+                Assert.Equal("Moscow Region 7.1", fetchedEx.RegionListEx[0].Name);
             }
         }
 
