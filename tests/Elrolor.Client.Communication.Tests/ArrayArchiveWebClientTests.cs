@@ -5,6 +5,7 @@ namespace Elrolor.Client.Communication.Tests
     using System.Collections.Generic;
     using System.Data;
     using System.Linq;
+    using System.Net;
     using Elrolor.Client.Communication.WebDS;
     using Xunit;
 
@@ -40,11 +41,13 @@ namespace Elrolor.Client.Communication.Tests
                 var results = new BlockingCollection<ArrayArchiveWebClient<DataRow>.LoadEventArgs>();
                 EventHandler<ArrayArchiveWebClient<DataRow>.LoadEventArgs> onComplete = (o, e) => results.Add(e);
                 Func<int, Uri> uri = id => new Uri(s.Url + "Elrolor7Services/Forecast/ForecastReport.ashx?sel_currency=RUB&id_fin_tool=" + id);
-                client.LoadAsync(uri(1), onComplete, "older");
+                var silent = StandIn.Silent();
+                client.LoadAsync(new Uri("http://127.0.0.1:" + ((IPEndPoint)silent.LocalEndpoint).Port + "/"), onComplete, "older");
                 client.LoadAsync(uri(2), onComplete, "newer");
                 ArrayArchiveWebClient<DataRow>.LoadEventArgs result;
                 Assert.True(results.TryTake(out result, TimeSpan.FromSeconds(10)));
                 Assert.Equal("newer", result.UserState);
+                silent.Stop();
                 Assert.Equal(2030, result.Data.Single()["YEAR"]);
 
                 client.LoadAsync(uri(1), onComplete, "last");

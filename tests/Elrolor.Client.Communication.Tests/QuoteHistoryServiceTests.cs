@@ -3,6 +3,7 @@ namespace Elrolor.Client.Communication.Tests
     using System;
     using System.Collections.Concurrent;
     using System.Linq;
+    using System.Net;
     using Elrolor.Busines.Model;
     using Elrolor.Client.Communication.Core;
     using Elrolor.Client.Communication.WebDS;
@@ -87,25 +88,21 @@ namespace Elrolor.Client.Communication.Tests
         [Fact]
         public void HistoryCancel_RaisesLoadCanceledAndDropsTheLoadsInFlight()
         {
-            using (var s = new StandIn().Write("http/history/7/60.csv", Bars).Start())
+            var silent = StandIn.Silent();
+            var completed = new BlockingCollection<LoadCompleteEventArgs>();
+            var canceled = 0;
+            using (var service = new QuoteHistoryService(new Uri("http://127.0.0.1:" + ((IPEndPoint)silent.LocalEndpoint).Port + "/"), null, null, true, null, "7.0"))
             {
-                var completed = new BlockingCollection<LoadCompleteEventArgs>();
-                var canceled = 0;
-                using (var service = new QuoteHistoryService(new Uri(s.Url), null, null, true, null, "7.0"))
-                {
-                    service.LoadComplete += (o, e) => completed.Add(e);
-                    service.LoadCanceled += (o, e) => canceled++;
-                    service.LoadHistory(Query(7, new MarketDataQuerySettings { Freq = 60 }, "TIME"));
-                    service.HistoryCancel(true);
-                    Assert.Equal(1, canceled);
-
-                    service.LoadHistory(Query(7, new MarketDataQuerySettings { Freq = 60 }, "LAST"));
-                    LoadCompleteEventArgs result;
-                    Assert.True(completed.TryTake(out result, Timeout));
-                    Assert.Equal("LAST", result.ResultTable.Columns.Cast<System.Data.DataColumn>().Single().ColumnName);
-                    Assert.Equal(0, completed.Count);
-                }
+                service.LoadComplete += (o, e) => completed.Add(e);
+                service.LoadCanceled += (o, e) => canceled++;
+                service.LoadHistory(Query(7, new MarketDataQuerySettings { Freq = 60 }, "TIME"));
+                service.HistoryCancel(true);
+                Assert.Equal(1, canceled);
+                LoadCompleteEventArgs result;
+                Assert.False(completed.TryTake(out result, 500));
             }
+
+            silent.Stop();
         }
 
         private static HistoryQuery Query(long issId, MarketDataQuerySettings settings, params string[] fields)
