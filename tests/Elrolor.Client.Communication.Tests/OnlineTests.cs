@@ -86,7 +86,11 @@ namespace Elrolor.Client.Communication.Tests
         {
             using (var s = Serve())
             {
-                var admin = LogIn(s);
+                var admin = new ServerConnectionAdmin("7.2.1");
+                bool loggedIn = false;
+                admin.OnStateChanged += a => loggedIn |= a.LoggedIn;
+                admin.ConnectFor(ConnectionInfo.For("127.0.0.1", s.Host.TcpPort));
+                Until(() => loggedIn);
                 int changes = 0;
                 var errors = new List<string>();
                 admin.OnStateChanged += a => changes++;
