@@ -10,6 +10,7 @@ namespace Elrolor.Client.Communication.Example
 
     using Elrolor.Busines.Model.News;
     using Elrolor.Client.Communication.WebDS;
+    using Elrolor.Client.Communication.WebDS.AtsService;
 
     internal static class Program
     {
@@ -51,6 +52,14 @@ namespace Elrolor.Client.Communication.Example
             foreach (var header in found.Headers)
             {
                 Console.WriteLine("{0:yyyy-MM-dd HH:mm} {1}", header.Time, header.Title);
+            }
+
+            using (var ats = new AtsService { Url = new Uri(web, "Elrolor7Services/AtsService.asmx").ToString() })
+            {
+                foreach (var region in ats.GetAtsGuide().FilterObjects(PwrEntityEmum.Region, "моск"))
+                {
+                    Console.WriteLine("{0} {1}", region.Id, region.Name);
+                }
             }
 
             return 0;
