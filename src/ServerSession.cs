@@ -219,7 +219,7 @@ namespace Elrolor.Client.Communication
         /// </summary>
         private DataTable ReadRows(IEnumerable<DataSection> rows)
         {
-            var table = new DataTable();
+            var table = new DataTable { Locale = CultureInfo.InvariantCulture };
             foreach (var column in this.Params.Columns ?? new List<DataColumn>())
             {
                 table.Columns.Add(column.ColumnName, column.DataType);

@@ -220,6 +220,7 @@ namespace Elrolor.Client.Communication.Core
             var connection = new ServerConnection(this, testMode);
             if (!testMode)
             {
+                this.Disconnect();
                 this._connection = connection;
             }
 

@@ -138,6 +138,8 @@ namespace Elrolor.Client.Communication.Core
             }
             catch (SocketException e)
             {
+                this._socket.Close();
+                this._socket = null;
                 this.SetError($"Нет соединения с {address}:{port}: {e.Message}");
                 if (reconnectOnFailure)
                 {
@@ -199,7 +201,11 @@ namespace Elrolor.Client.Communication.Core
         {
             lock (this)
             {
-                this._socket.Send(data);
+                var socket = this._socket;
+                if (socket != null)
+                {
+                    socket.Send(data);
+                }
             }
         }
 

@@ -1,3 +1,4 @@
+// Stand-in for the web services (HTTP part of the stand-in server): routes by service path.
 namespace Server
 {
     using System;

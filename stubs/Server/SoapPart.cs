@@ -1,3 +1,4 @@
+// Stand-in for the SOAP web services (*.asmx) of the stand-in server.
 namespace Server
 {
     using System.IO;

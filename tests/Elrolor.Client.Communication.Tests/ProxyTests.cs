@@ -57,6 +57,8 @@ namespace Elrolor.Client.Communication.Tests
                 Assert.StartsWith("HTTPPROXY: HTTP/1.0 401 Unauthorized", FirstError(s.Host.TcpPort, Via(TCPGateType.gtHTTPS, https.Port, "alice", "wrong")));
                 Assert.Equal("SOCKS5: Неверная авторизация", FirstError(s.Host.TcpPort, Via(TCPGateType.gtSOCKS, socks5.Port, "alice", "wrong")));
                 Assert.Equal("SOCKS4: запрос на соединение отвергнут", FirstError(Proxy.FreePort(), Via(TCPGateType.gtSOCKS, socks4.Port)));
+                var closed = Proxy.FreePort();
+                Assert.Contains("127.0.0.1:" + closed, FirstError(s.Host.TcpPort, Via(TCPGateType.gtHTTPS, closed)));
                 Assert.Empty(s.Host.Tcp.Logins);
             }
         }

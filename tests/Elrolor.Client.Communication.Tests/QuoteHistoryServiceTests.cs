@@ -72,7 +72,7 @@ namespace Elrolor.Client.Communication.Tests
                     Assert.True(completed.TryTake(out result, Timeout));
                     Assert.Equal(2, result.ResultTable.Rows.Count);
                     Assert.Contains("SYM8", report.Texts.Single());
-                    Assert.False(report.DialogCreated);
+                    OnlineTests.Until(() => !report.DialogCreated);
 
                     // With the dialog already open, the error is added to it, and its Retry loads the same query again.
                     report.DialogCreated = true;

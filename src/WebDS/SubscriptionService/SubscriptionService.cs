@@ -9,6 +9,8 @@ namespace Elrolor.Client.Communication.WebDS.SubscriptionService
     public delegate void GetSubscriptionCompletedEventHandler(object sender, GetSubscriptionCompletedEventArgs e);
 
     [GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class GetSubscriptionCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
 
@@ -26,6 +28,8 @@ namespace Elrolor.Client.Communication.WebDS.SubscriptionService
     }
 
     [GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class GetSubscription2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
 

@@ -9,6 +9,8 @@ namespace Elrolor.Client.Communication.WebDS.SymbolsService
     public delegate void LoadSymbolInfoWithAdditionalItemsCompletedEventHandler(object sender, LoadSymbolInfoWithAdditionalItemsCompletedEventArgs e);
 
     [GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class LoadSymbolInfoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
 
@@ -26,6 +28,8 @@ namespace Elrolor.Client.Communication.WebDS.SymbolsService
     }
 
     [GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class LoadSymbolInfoWithAdditionalItemsCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
 

@@ -13,6 +13,8 @@ namespace Elrolor.Client.Communication.WebDS.ToolBarTemplateService
     public delegate void GetTemplateCompletedEventHandler(object sender, GetTemplateCompletedEventArgs e);
 
     [GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class GetTemplateCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
 
@@ -30,6 +32,8 @@ namespace Elrolor.Client.Communication.WebDS.ToolBarTemplateService
     }
 
     [GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class GetMainMenuCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
 
@@ -47,6 +51,8 @@ namespace Elrolor.Client.Communication.WebDS.ToolBarTemplateService
     }
 
     [GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class GetMainMenu2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
 
