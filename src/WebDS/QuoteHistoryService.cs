@@ -324,7 +324,7 @@ namespace Elrolor.Client.Communication.WebDS
 				                                                        	}
 				                                                        	else
 				                                                        	{
-				                                                        		// UserState is passed as the callback state, and
+				                                                        		// The query is passed as the callback state, and
 				                                                        		// a.State is cast back to the query on Retry.
 				                                                        		_errorReport.AddErrorMessage(errorText, (o, a) =>
 				                                                        		                                        {

@@ -106,6 +106,7 @@ namespace Server
                         this.Connect(client, sessionId, alias);
                         break;
                     case "Disconnect":
+                        this.waiting.RemoveAll(w => w.Item1 == client && w.Item2 == sessionId);
                         string held;
                         if (client.Held.TryGetValue(sessionId, out held))
                         {

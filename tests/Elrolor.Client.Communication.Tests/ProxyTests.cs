@@ -64,6 +64,29 @@ namespace Elrolor.Client.Communication.Tests
         }
 
         [Fact]
+        public void AnOnlineHostNotFoundThroughSocksIsReportedOnEachRetryUntilDisconnect()
+        {
+            using (var socks4 = Proxy.Socks4())
+            using (var socks5 = Proxy.Socks5("alice", "pw"))
+            {
+                var runs = new[] { Via(TCPGateType.gtSOCKS, socks4.Port), Via(TCPGateType.gtSOCKS, socks5.Port, "alice", "pw") }.Select(proxy =>
+                {
+                    var admin = new ServerConnectionAdmin("7.2.1");
+                    var errors = new List<string>();
+                    admin.OnErrors += e => { lock (errors) errors.AddRange(e); };
+                    admin.ConnectFor(ConnectionInfo.For("no-such.invalid", 1, proxy: proxy));
+                    return new { admin, errors };
+                }).ToList();
+                OnlineTests.Until(() => runs.All(r => r.errors.Count >= 2));
+                runs.ForEach(r => r.admin.Disconnect());
+                var counts = runs.Select(r => r.errors.Count).ToList();
+                System.Threading.Thread.Sleep(4000);
+                Assert.Equal(counts, runs.Select(r => r.errors.Count));
+                Assert.All(runs.SelectMany(r => r.errors), e => Assert.Equal("Сервер 'no-such.invalid' не найден", e));
+            }
+        }
+
+        [Fact]
         public void PingServerThroughAProxyDoesTheHandshakeAndSendsNoLogin()
         {
             using (var socks5 = Proxy.Socks5("alice", "pw"))

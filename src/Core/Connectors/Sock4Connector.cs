@@ -32,6 +32,11 @@ namespace Elrolor.Client.Communication.Core.Connectors
                 short hostPort = IPAddress.HostToNetworkOrder((short)this.Config.OnlineHostInfo.Port);
                 wr.Write(hostPort);
                 Connection.LastConnectAddress = GetConnectAddress(this.Config.OnlineHostInfo.Host);
+                if (Connection.LastConnectAddress == null)
+                {
+                    return;
+                }
+
                 wr.Write(Connection.LastConnectAddress.GetAddressBytes());
                 wr.Write((byte)0);
             }

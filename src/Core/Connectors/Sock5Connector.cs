@@ -133,6 +133,11 @@ namespace Elrolor.Client.Communication.Core.Connectors
                 wr.Write((byte)0x00);
                 wr.Write((byte)0x01);
                 Connection.LastConnectAddress = GetConnectAddress(this.Config.OnlineHostInfo.Host);
+                if (Connection.LastConnectAddress == null)
+                {
+                    return;
+                }
+
                 byte[] bytes = Connection.LastConnectAddress.GetAddressBytes();
                 wr.Write(bytes);
                 short hostPort = IPAddress.HostToNetworkOrder((short)this.Config.OnlineHostInfo.Port);
