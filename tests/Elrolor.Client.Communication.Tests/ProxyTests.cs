@@ -4,6 +4,7 @@ namespace Elrolor.Client.Communication.Tests
     using System.Linq;
     using System.Net;
     using System.Net.Sockets;
+    using System.Threading;
 
     using Xunit;
 
@@ -80,7 +81,7 @@ namespace Elrolor.Client.Communication.Tests
                 OnlineTests.Until(() => runs.All(r => r.errors.Count >= 2));
                 runs.ForEach(r => r.admin.Disconnect());
                 var counts = runs.Select(r => r.errors.Count).ToList();
-                System.Threading.Thread.Sleep(4000);
+                Thread.Sleep(4000);
                 Assert.Equal(counts, runs.Select(r => r.errors.Count));
                 Assert.All(runs.SelectMany(r => r.errors), e => Assert.Equal("Сервер 'no-such.invalid' не найден", e));
             }
