@@ -61,7 +61,7 @@ namespace Elrolor.Client.Communication.ClientHash
         {
             get
             {
-                return Uri.EscapeUriString(string.Format("{0}={1}", UserHashParamName, ClientHashProvider.ClientHash));
+                return string.Format("{0}={1}", UserHashParamName, Uri.EscapeDataString(ClientHashProvider.ClientHash));
             }
         }
 

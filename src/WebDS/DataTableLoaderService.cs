@@ -24,8 +24,8 @@ namespace Elrolor.Client.Communication.WebDS
 		protected readonly string _appVersion;
 
 		/// <summary>
-		/// This set is not synchronized: registration and removal from completion callbacks must
-		/// not race with each other or with Dispose.
+		/// Access is locked on the set itself, because removal comes from completion callbacks on
+		/// other threads.
 		/// </summary>
 		protected readonly HashSet<IDisposable> _disposableObjectsOnDispose =
 			new HashSet<IDisposable>();
@@ -67,30 +67,35 @@ namespace Elrolor.Client.Communication.WebDS
 		#region Dispose stuff
 		protected void UnregisterDisposable(IDisposable disposable)
 		{
-			if(_disposableObjectsOnDispose.Contains(disposable))
-				_disposableObjectsOnDispose.Remove(disposable);
+			lock (_disposableObjectsOnDispose)
+				if(_disposableObjectsOnDispose.Contains(disposable))
+					_disposableObjectsOnDispose.Remove(disposable);
 		}
 
 		protected void RegisterDisposable(IDisposable disposable)
 		{
-			_disposableObjectsOnDispose.Add(disposable);
+			lock (_disposableObjectsOnDispose)
+				_disposableObjectsOnDispose.Add(disposable);
 		}
 
 		public void Dispose()
 		{
-			// Errors from one client are logged, and the remaining clients are still disposed.
-			foreach (var disposable in _disposableObjectsOnDispose)
+			lock (_disposableObjectsOnDispose)
 			{
-				try
+				// Errors from one client are logged, and the remaining clients are still disposed.
+				foreach (var disposable in _disposableObjectsOnDispose)
 				{
-					disposable.Dispose();
+					try
+					{
+						disposable.Dispose();
+					}
+					catch (Exception ex)
+					{
+						Logger.Error("Error while disposing service: {0}",ex);
+					}
 				}
-				catch (Exception ex)
-				{
-					Logger.Error("Error while disposing service: {0}",ex);
-				}
+				_disposableObjectsOnDispose.Clear();
 			}
-			_disposableObjectsOnDispose.Clear();
 		}
 
 		#endregion
@@ -135,14 +140,15 @@ namespace Elrolor.Client.Communication.WebDS
 							// for null on success.
 							table = new DataTable();
 						}
-						templateFunc(this, table, userState, null);
 					}
 					catch (Exception ex)
 					{
 						templateFunc(this, null,
 						                                    userState,
 						                                    new Exception("Ошибка преобразования полученных данных", ex));
+						return;
 					}
+					templateFunc(this, table, userState, null);
 					Logger.Trace("Service data received and processed");
 				}
 				else

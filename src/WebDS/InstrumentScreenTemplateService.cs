@@ -86,35 +86,43 @@ namespace Elrolor.Client.Communication.WebDS
         #region Dispose Handler
 
         /// <summary>
-        /// The set is not locked here; registration and completion on different threads share it
-        /// unsynchronised.
+        /// The set is locked, because registration and completion come on different threads.
         /// </summary>
         private void UnregisterDisposable(IDisposable disposable)
         {
-            if (_disposableObjectsOnDispose.Contains(disposable))
+            lock (_disposableObjectsOnDispose)
             {
-                _disposableObjectsOnDispose.Remove(disposable);
+                if (_disposableObjectsOnDispose.Contains(disposable))
+                {
+                    _disposableObjectsOnDispose.Remove(disposable);
+                }
             }
         }
 
         private void RegisterDisposable(IDisposable disposable)
         {
-            _disposableObjectsOnDispose.Add(disposable);
+            lock (_disposableObjectsOnDispose)
+            {
+                _disposableObjectsOnDispose.Add(disposable);
+            }
         }
 
         public void Dispose()
         {
-            foreach (var disposable in _disposableObjectsOnDispose)
+            lock (_disposableObjectsOnDispose)
             {
-                try
+                foreach (var disposable in _disposableObjectsOnDispose)
                 {
-                    disposable.Dispose();
+                    try
+                    {
+                        disposable.Dispose();
+                    }
+                    catch
+                    {
+                    }
                 }
-                catch
-                {
-                }
+                _disposableObjectsOnDispose.Clear();
             }
-            _disposableObjectsOnDispose.Clear();
         }
 
         #endregion

@@ -86,15 +86,17 @@ namespace Elrolor.Client.Communication.WebDS
                     }
                     else
                     {
+                        T result;
                         try
                         {
-                            var result = JsonConvert.DeserializeObject<T>(e.Result);
-                            onComplete(this, result, e.UserState, null);
+                            result = JsonConvert.DeserializeObject<T>(e.Result);
                         }
                         catch (Exception ex)
                         {
                             onComplete(this, null, e.UserState, ex);
+                            return;
                         }
+                        onComplete(this, result, e.UserState, null);
                     }
                 }
             };
@@ -116,30 +118,39 @@ namespace Elrolor.Client.Communication.WebDS
 
         private void UnregisterDisposable(IDisposable disposable)
         {
-            if (_disposableObjectsOnDispose.Contains(disposable))
+            lock (_disposableObjectsOnDispose)
             {
-                _disposableObjectsOnDispose.Remove(disposable);
+                if (_disposableObjectsOnDispose.Contains(disposable))
+                {
+                    _disposableObjectsOnDispose.Remove(disposable);
+                }
             }
         }
 
         private void RegisterDisposable(IDisposable disposable)
         {
-            _disposableObjectsOnDispose.Add(disposable);
+            lock (_disposableObjectsOnDispose)
+            {
+                _disposableObjectsOnDispose.Add(disposable);
+            }
         }
 
         public void Dispose()
         {
-            foreach (var disposable in _disposableObjectsOnDispose)
+            lock (_disposableObjectsOnDispose)
             {
-                try
+                foreach (var disposable in _disposableObjectsOnDispose)
                 {
-                    disposable.Dispose();
+                    try
+                    {
+                        disposable.Dispose();
+                    }
+                    catch
+                    {
+                    }
                 }
-                catch
-                {
-                }
+                _disposableObjectsOnDispose.Clear();
             }
-            _disposableObjectsOnDispose.Clear();
         }
 
         #endregion

@@ -142,9 +142,17 @@ namespace Elrolor.Client.Communication.WebDS
                     {
                         // Reply bytes are decoded as UTF-8 explicitly rather than through the
                         // client's Encoding.
-                        var j = JsonConvert.DeserializeObject<TResult>(System.Text.Encoding.UTF8.GetString(e.Result));
-                        // An exception from deserialising here is not caught, so it escapes from
-                        // the completion handler instead of reaching onComplete.
+                        TResult j;
+                        try
+                        {
+                            j = JsonConvert.DeserializeObject<TResult>(System.Text.Encoding.UTF8.GetString(e.Result));
+                        }
+                        catch (Exception ex)
+                        {
+                            // A reply that cannot be read reaches onComplete as its error.
+                            onComplete(this, null, userState, ex);
+                            return;
+                        }
                         onComplete(this, j, userState, null);
                     }
                     else
@@ -173,15 +181,21 @@ namespace Elrolor.Client.Communication.WebDS
 
         private void UnregisterDisposable(IDisposable disposable)
         {
-            if (_disposableObjectsOnDispose.Contains(disposable))
+            lock (_disposableObjectsOnDispose)
             {
-                _disposableObjectsOnDispose.Remove(disposable);
+                if (_disposableObjectsOnDispose.Contains(disposable))
+                {
+                    _disposableObjectsOnDispose.Remove(disposable);
+                }
             }
         }
 
         private void RegisterDisposable(IDisposable disposable)
         {
-            _disposableObjectsOnDispose.Add(disposable);
+            lock (_disposableObjectsOnDispose)
+            {
+                _disposableObjectsOnDispose.Add(disposable);
+            }
         }
 
         /// <summary>
@@ -190,22 +204,25 @@ namespace Elrolor.Client.Communication.WebDS
         /// </summary>
         public void Dispose()
         {
-            foreach (var disposable in _disposableObjectsOnDispose)
+            lock (_disposableObjectsOnDispose)
             {
-                try
+                foreach (var disposable in _disposableObjectsOnDispose)
                 {
-                    var dWebClient = disposable as WebClient;
-                    if (dWebClient != null)
+                    try
                     {
-                        dWebClient.CancelAsync();
+                        var dWebClient = disposable as WebClient;
+                        if (dWebClient != null)
+                        {
+                            dWebClient.CancelAsync();
+                        }
+                        disposable.Dispose();
                     }
-                    disposable.Dispose();
+                    catch
+                    {
+                    }
                 }
-                catch
-                {
-                }
+                _disposableObjectsOnDispose.Clear();
             }
-            _disposableObjectsOnDispose.Clear();
         }
 
         #endregion

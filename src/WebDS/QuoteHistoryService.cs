@@ -312,7 +312,7 @@ namespace Elrolor.Client.Communication.WebDS
 				                                                        				                 originParams.Value,
 				                                                        				                 originParams.Key.SymbolName);
 				                                                        			}
-				                                                        			else
+				                                                        			else if (LoadCanceled != null)
 				                                                        				LoadCanceled(this, EventArgs.Empty);
 				                                                        		}
 				                                                        		finally
@@ -354,7 +354,7 @@ namespace Elrolor.Client.Communication.WebDS
 				                                                        		                                        				.Key.
 				                                                        		                                        				SymbolName);
 				                                                        		                                        	}
-				                                                        		                                        	else
+				                                                        		                                        	else if (LoadCanceled != null)
 				                                                        		                                        		LoadCanceled(
 				                                                        		                                        			this,
 				                                                        		                                        			EventArgs

@@ -198,7 +198,9 @@ namespace Elrolor.Client.Communication.Tests
             using (var s = new StandIn().Start())
             {
                 var url = s.Url + "Elrolor7Services/AtsService.asmx";
-                var provider = new AtsDataProvider(p => { p.Url = url; return true; });
+                // Each call is given a proxy that was not disposed by an earlier completion.
+                var disposed = new List<object>();
+                var provider = new AtsDataProvider(p => { Assert.DoesNotContain(p, disposed); p.Disposed += (o, e) => disposed.Add(o); p.Url = url; return true; });
                 int busy = 0, ready = 0, cancels = 0;
                 var errors = new List<Exception>();
                 var results = new List<Tuple<PwrDataResult, object>>();
@@ -212,15 +214,15 @@ namespace Elrolor.Client.Communication.Tests
                     e.UserContinueAction = ServiceErrorReportResult.Retry;
                 };
 
-                // No data held yet: the fault reaches OnError, whose Retry sends the request again.
+                // No data held yet: the fault reaches OnError, whose Retry sends the request again; ready comes once, at its end.
                 provider.GetAtsDataAsync(DateTime.Today, DateTime.Today, PwrStepEnum.Hour, objects, (r, st) => results.Add(Tuple.Create(r, st)));
-                ui.PumpUntil(() => ready == 2);
+                ui.PumpUntil(() => ready == 1);
                 Assert.IsAssignableFrom<SoapException>(errors.Single());
                 Assert.Equal(1000m, results.Single().Item1.Data.Rows[0]["Value"]);
                 Assert.Null(results[0].Item2);
 
                 provider.GetAtsDataAsync(DateTime.Today, DateTime.Today, PwrStepEnum.Hour, objects, (r, st) => results.Add(Tuple.Create(r, st)), "state");
-                ui.PumpUntil(() => ready == 3);
+                ui.PumpUntil(() => ready == 2);
                 Assert.Equal("state", results[1].Item2);
                 Assert.Equal(2, busy);
 
@@ -230,7 +232,7 @@ namespace Elrolor.Client.Communication.Tests
                 provider.GetAtsDataAsync(DateTime.Today, DateTime.Today, PwrStepEnum.Day, objects, (r, st) => results.Add(Tuple.Create(r, st)), "state");
                 provider.Cancel();
                 ui.PumpUntil(() => cancels == 2);
-                Assert.Equal(new[] { 4, 5 }, new[] { busy, ready });
+                Assert.Equal(new[] { 4, 4 }, new[] { busy, ready });
                 Assert.Equal(2, results.Count);
                 Assert.Single(errors);
             }

@@ -73,7 +73,7 @@ namespace Elrolor.Client.Communication.Tests
         [Fact]
         public void CalendarBodyAndHeadersAreLoadedByIdAndAFailureReachesOnComplete()
         {
-            using (var s = new StandIn().Write("http/news/CalendarMessageBodyLoad.json", "[{'params':{'Id':'c1'},'reply':{'Id':'c1','Body':'meeting'}}]")
+            using (var s = new StandIn().Write("http/news/CalendarMessageBodyLoad.json", "[{'params':{'Id':'c1'},'reply':{'Id':'c1','Body':'meeting'}},{'params':{'Id':'c3'},'reply':'meeting'}]")
                                         .Write("http/news/headers.json", Headers).Start())
             using (var news = new NewsService(new Uri(s.Url), null, null, "7.1"))
             {
@@ -88,6 +88,10 @@ namespace Elrolor.Client.Communication.Tests
                 Assert.Null(failed.Item1);
                 Assert.Equal("state", failed.Item2);
                 Assert.IsType<WebException>(failed.Item3);
+
+                var unreadable = Call<NewsService, MessageBodyLoadReply>(done => news.LoadCalendarMessageBodyAsync(new CalendarMessageBodyLoadRequest { Id = "c3" }, done, "state"));
+                Assert.Null(unreadable.Item1);
+                Assert.IsAssignableFrom<JsonException>(unreadable.Item3);
             }
         }
 

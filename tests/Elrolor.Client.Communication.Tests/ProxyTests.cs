@@ -4,6 +4,7 @@ namespace Elrolor.Client.Communication.Tests
     using System.Linq;
     using System.Net;
     using System.Net.Sockets;
+    using System.Text;
     using System.Threading;
 
     using Xunit;
@@ -61,6 +62,35 @@ namespace Elrolor.Client.Communication.Tests
                 var closed = Proxy.FreePort();
                 Assert.Contains("127.0.0.1:" + closed, FirstError(s.Host.TcpPort, Via(TCPGateType.gtHTTPS, closed)));
                 Assert.Empty(s.Host.Tcp.Logins);
+            }
+        }
+
+        [Fact]
+        public void AnHttpsProxyAnsweringStatus200InOtherWordsOpensTheTunnel()
+        {
+            foreach (var reply in new[] { "HTTP/1.1 200 Connection Established", "HTTP/1.0 200 OK" })
+            {
+                var proxy = new TcpListener(IPAddress.Loopback, 0);
+                proxy.Start();
+                var admin = new ServerConnectionAdmin("7.2.1");
+                var errors = new List<string>();
+                admin.OnErrors += e => { lock (errors) errors.AddRange(e); };
+                admin.ConnectFor(ConnectionInfo.For("127.0.0.1", 1, proxy: Via(TCPGateType.gtHTTPS, ((IPEndPoint)proxy.LocalEndpoint).Port)));
+                using (var client = proxy.AcceptTcpClient())
+                {
+                    client.ReceiveTimeout = 10000;
+                    var buffer = new byte[4096];
+                    Assert.StartsWith("CONNECT 127.0.0.1:1 ", Encoding.UTF8.GetString(buffer, 0, client.GetStream().Read(buffer, 0, buffer.Length)));
+                    var answer = Encoding.ASCII.GetBytes(reply + "\r\n\r\n");
+                    client.GetStream().Write(answer, 0, answer.Length);
+
+                    // Through the tunnel comes the login.
+                    Assert.NotEqual(0, client.GetStream().Read(buffer, 0, buffer.Length));
+                }
+
+                admin.Disconnect();
+                proxy.Stop();
+                Assert.Empty(errors);
             }
         }
 

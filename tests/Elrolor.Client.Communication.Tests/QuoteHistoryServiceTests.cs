@@ -86,6 +86,25 @@ namespace Elrolor.Client.Communication.Tests
         }
 
         [Fact]
+        public void LoadHistory_CancelInTheErrorReportNeedsNoLoadCanceledListener()
+        {
+            using (var ui = new UiThreadContext())
+            using (var s = new StandIn().Start())
+            {
+                var report = new Report { Choice = ServiceErrorReportResult.Cancel, OnError = text => { } };
+                using (var service = new QuoteHistoryService(new Uri(s.Url), null, null, true, report, "7.0"))
+                {
+                    // Cancel in the dialog, then in a message added to the open dialog.
+                    service.LoadHistory(Query(8, new MarketDataQuerySettings { Freq = 60 }, "TIME"));
+                    ui.PumpUntil(() => report.Texts.Count == 1 && !report.DialogCreated);
+                    report.DialogCreated = true;
+                    service.LoadHistory(Query(9, new MarketDataQuerySettings { Freq = 60 }, "TIME"));
+                    ui.PumpUntil(() => report.Texts.Count == 2);
+                }
+            }
+        }
+
+        [Fact]
         public void HistoryCancel_RaisesLoadCanceledAndDropsTheLoadsInFlight()
         {
             var silent = StandIn.Silent();
@@ -115,13 +134,16 @@ namespace Elrolor.Client.Communication.Tests
         }
 
         /// <summary>
-        /// The error report window: its countdown ends with the default choice; messages added to it are answered Retry.
+        /// The error report window: its countdown ends with the default choice; messages added to it are answered Retry;
+        /// a Choice answers both.
         /// </summary>
         private sealed class Report : IServiceErrorReport
         {
             public readonly ConcurrentQueue<string> Texts = new ConcurrentQueue<string>();
 
             public Action<string> OnError { get; set; }
+
+            public ServiceErrorReportResult? Choice { get; set; }
 
             public bool DialogCreated { get; set; }
 
@@ -136,14 +158,14 @@ namespace Elrolor.Client.Communication.Tests
             {
                 this.Texts.Enqueue(text);
                 this.OnError(text);
-                this.ShowMessageResult = defaultAction;
+                this.ShowMessageResult = this.Choice ?? defaultAction;
             }
 
             public void AddErrorMessage(string text, EventHandler<ServiceErrorReportWindowEventArgs> handler, object state)
             {
                 this.Texts.Enqueue(text);
                 this.OnError(text);
-                handler(this, new ServiceErrorReportWindowEventArgs(ServiceErrorReportResult.Retry, state));
+                handler(this, new ServiceErrorReportWindowEventArgs(this.Choice ?? ServiceErrorReportResult.Retry, state));
             }
 
             public void Clear()

@@ -65,6 +65,11 @@ namespace Elrolor.Client.Communication.Tests
                     Assert.Null(result.Item1);
                     Assert.IsType<System.Net.WebException>(result.Item3);
 
+                    // A callback that throws on the rows is not called again with an error.
+                    service.GetForecastDataAsync(42, "USD", (sender, data, state, error) => { onComplete(sender, data, state, error); throw new InvalidOperationException(); }, null);
+                    Assert.True(results.TryTake(out result, Timeout));
+                    Assert.False(results.TryTake(out result, 500));
+
                     Assert.Throws<ArgumentNullException>(() => service.GetForecastDataAsync(0, "USD", onComplete, null));
                     Assert.Throws<ArgumentNullException>(() => service.GetForecastDataAsync(42, string.Empty, onComplete, null));
                     Assert.Throws<ArgumentNullException>(() => service.GetForecastDataAsync(42, "USD", null, null));

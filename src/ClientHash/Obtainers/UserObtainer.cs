@@ -36,17 +36,20 @@ namespace Elrolor.Client.Communication.ClientHash.Obtainers
         {
             get
             {
-                if (WindowsIdentity.GetCurrent() == null)
+                using (var identity = WindowsIdentity.GetCurrent())
                 {
-                    return "<no identity>";
-                }
+                    if (identity == null)
+                    {
+                        return "<no identity>";
+                    }
 
-                if (WindowsIdentity.GetCurrent().User == null)
-                {
-                    return "<no user>";
-                }
+                    if (identity.User == null)
+                    {
+                        return "<no user>";
+                    }
 
-                return WindowsIdentity.GetCurrent().User.Value;
+                    return identity.User.Value;
+                }
             }
         }
 

@@ -41,7 +41,7 @@ namespace Elrolor.Client.Communication.Core.Connectors
                 case DataProcessingStep.HttpProxyConnecting:
                     {
                         string response = Connection.GetDefaultFormatter().Encoding.GetString(Connection.Buffer, 0, recvByteCount);
-                        if (response.Contains("HTTP/1.") && response.Contains("200") && response.Contains("established"))
+                        if (response.Contains("HTTP/1.") && response.Contains("200"))
                         {
                             Connection.CutFirstItem(response.Length);
                             Connection.DataProcessingStep = DataProcessingStep.Logging;

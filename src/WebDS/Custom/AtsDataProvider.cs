@@ -102,6 +102,12 @@ namespace Elrolor.Client.Communication.WebDS.Custom
     {
       // Removed before MethodComplete so that a retry there adds it again.
       _userstates.Remove((UserState)e.UserState);
+      // MethodComplete disposes the proxy, so once no call is pending on it the next call
+      // creates a new one.
+      if (_userstates.Count == 0)
+      {
+        _service = null;
+      }
       // Result is read only on success, because the generated args throw when Result is read after
       // an error or cancel.
       MethodComplete(sender, e, e.Error == null && !e.Cancelled ? e.Result : null);

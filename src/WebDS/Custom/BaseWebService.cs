@@ -113,6 +113,7 @@ namespace Elrolor.Client.Communication.WebDS.Custom
 
     protected virtual void MethodComplete(object sender, AsyncCompletedEventArgs e, object result)
     {
+      var retried = false;
       try
       {
         if (sender != null)
@@ -131,11 +132,13 @@ namespace Elrolor.Client.Communication.WebDS.Custom
           var exp = new ExceptionEventArgs(e.Error);
           DoOnError(exp);
           // OnError handlers may set Retry; the default Cancel ends the call. Retry resends the
-          // same UserState with no new busy event, and ready still fires below.
+          // same UserState through a new proxy with no new busy event, and ready waits for its end.
           switch (exp.UserContinueAction)
           {
             case ServiceErrorReportResult.Retry:
+              InitService();
               CallMethodAsync((UserState)e.UserState);
+              retried = true;
               return;
           }
           return;
@@ -149,7 +152,10 @@ namespace Elrolor.Client.Communication.WebDS.Custom
       }
       finally
       {
-        DoOnReady();
+        if (!retried)
+        {
+          DoOnReady();
+        }
       }
     }
 
