@@ -13,7 +13,7 @@ namespace Elrolor.Client.Communication.Core
     /// <summary>
     /// Handles data sections that arrived for the session identified by sessionId.
     /// </summary>
-    delegate void ProcessIncomingSectionsAction(uint sessionId, IEnumerable<DataSection> incomingSectionsdata);
+    delegate void ProcessIncomingSectionsAction(uint sessionId, IEnumerable<DataSection> incomingSections);
 
     internal interface IConnectionManager
     {

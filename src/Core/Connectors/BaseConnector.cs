@@ -231,8 +231,8 @@ namespace Elrolor.Client.Communication.Core.Connectors
             IPAddress ipv4 = null;
             IPAddress ipv6 = null;
 
-            var hostName = Dns.GetHostEntry("127.0.0.1");
-            foreach (var address in hostName.AddressList)
+            var hostEntry = Dns.GetHostEntry("127.0.0.1");
+            foreach (var address in hostEntry.AddressList)
             {
                 if (address.AddressFamily == AddressFamily.InterNetwork && ipv4 == null)
                 {

@@ -38,12 +38,12 @@ namespace Elrolor.Client.Communication.Core.Connectors
             Connection.DataProcessingStep = DataProcessingStep.HttpProxyConnecting;
 
             string auth = this.Config.OnlineProxyInfo.Username + ":" + this.Config.OnlineProxyInfo.Password;
-            var authBase64Chars = new UTF8Encoding().GetBytes(auth);
+            var authBytes = new UTF8Encoding().GetBytes(auth);
             string command = string.Format(
                 "CONNECT {0}:{1} HTTP/1.0{3}Proxy-Authorization: Basic {2}{3}{3}",
                 this.Config.OnlineHostInfo.Host,
                 this.Config.OnlineHostInfo.Port,
-                System.Convert.ToBase64String(authBase64Chars),
+                System.Convert.ToBase64String(authBytes),
                 System.Environment.NewLine);
 
             Connection.BeginSend(new UTF8Encoding().GetBytes(command));
