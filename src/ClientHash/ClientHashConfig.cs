@@ -60,13 +60,13 @@ namespace Elrolor.Client.Communication.ClientHash
             XmlSerializer serializer = new XmlSerializer(typeof(ClientHashConfig));
             var instance = (ClientHashConfig)serializer.Deserialize(new XmlNodeReader(section));
 
-            instance.ClientHashProtectedPaths = hasSetToUpper(instance.ClientHashProtectedPaths);
+            instance.ClientHashProtectedPaths = HashSetToUpper(instance.ClientHashProtectedPaths);
 
             return instance;
         }
 
         /// <summary>
-        /// The has set to upper.
+        /// The hash set to upper.
         /// </summary>
         /// <param name="hs">
         /// The hash set.
@@ -74,7 +74,7 @@ namespace Elrolor.Client.Communication.ClientHash
         /// <returns>
         /// The collection
         /// </returns>
-        static private HashSet<string> hasSetToUpper(HashSet<string> hs)
+        static private HashSet<string> HashSetToUpper(HashSet<string> hs)
         {
             if (hs == null)
             {

@@ -8,9 +8,9 @@ namespace Elrolor.Client.Communication.ClientHash
     public static class ClientHashProvider
     {
         /// <summary>
-        /// The _has hvalue.
+        /// The _hashValue.
         /// </summary>
-        private static readonly Lazy<string> _hahValue = new Lazy<string>(() => HardwareHash.Default.Calculate());
+        private static readonly Lazy<string> _hashValue = new Lazy<string>(() => HardwareHash.Default.Calculate());
 
         /// <summary>
         /// Gets the client hash.
@@ -22,7 +22,7 @@ namespace Elrolor.Client.Communication.ClientHash
         {
             get
             {
-                return _hahValue.Value;
+                return _hashValue.Value;
             }
         }
     }

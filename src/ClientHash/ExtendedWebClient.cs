@@ -81,7 +81,7 @@ namespace Elrolor.Client.Communication.ClientHash
                 return base.GetWebRequest(address);
             }
 
-            var encoder = ExtendedWebClient.UrlEncodedClientHashParam;
+            var clientHashParam = ExtendedWebClient.UrlEncodedClientHashParam;
 
             var uriBuilder = new UriBuilder(address);
             if (!string.IsNullOrEmpty(uriBuilder.Query))
@@ -89,11 +89,11 @@ namespace Elrolor.Client.Communication.ClientHash
                 var query = uriBuilder.Query.StartsWith("?")
                                 ? uriBuilder.Query.Substring(1)
                                 : uriBuilder.Query;
-                uriBuilder.Query = query.Length > 0 ? query + "&" + encoder : encoder;
+                uriBuilder.Query = query.Length > 0 ? query + "&" + clientHashParam : clientHashParam;
             }
             else
             {
-                uriBuilder.Query = encoder;
+                uriBuilder.Query = clientHashParam;
             }
 
             return base.GetWebRequest(uriBuilder.Uri);

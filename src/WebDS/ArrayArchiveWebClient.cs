@@ -47,16 +47,16 @@ namespace Elrolor.Client.Communication.WebDS
             try
             {
                 using (var httpStream = new HttpFileStream(uri, _credentials, _proxy))
-                using (var arrarch = ArrayArchive<TElement>.FromStream(httpStream))
+                using (var archive = ArrayArchive<TElement>.FromStream(httpStream))
                 {
                     if (metadata != null)
                     {
-                        metadata = arrarch.Header.Metadata;
+                        metadata = archive.Header.Metadata;
                     }
 
                     // The list is materialised before the streams close, because reading lazily
                     // after the using blocks would hit disposed streams.
-                    return arrarch.ReadAll().ToList();
+                    return archive.ReadAll().ToList();
                 }
             }
             catch (Exception)
@@ -104,19 +104,19 @@ namespace Elrolor.Client.Communication.WebDS
             if (_disposed)
                 return;
 
-            var linkman = (LoadAsyncParams)e.UserState;
+            var loadParams = (LoadAsyncParams)e.UserState;
 
             // Cancelled, failed and unreadable downloads all report through onComplete with null
             // data, so the caller always gets exactly one callback.
             if (e.Cancelled)
             {
-                linkman.OnComplete(this, new LoadEventArgs(null, null, true, null, linkman.UserState));
+                loadParams.OnComplete(this, new LoadEventArgs(null, null, true, null, loadParams.UserState));
                 return;
             }
 
             if (e.Error != null)
             {
-                linkman.OnComplete(this, new LoadEventArgs(null, null, false, e.Error, linkman.UserState));
+                loadParams.OnComplete(this, new LoadEventArgs(null, null, false, e.Error, loadParams.UserState));
                 return;
             }
 
@@ -125,15 +125,15 @@ namespace Elrolor.Client.Communication.WebDS
             try
             {
                 using (var ms = new MemoryStream(e.Result))
-                using (var arrarch = ArrayArchive<TElement>.FromStream(ms))
+                using (var archive = ArrayArchive<TElement>.FromStream(ms))
                 {
-                    metadata = arrarch.Header.Metadata;
-                    data = arrarch.ReadAll().ToList();
+                    metadata = archive.Header.Metadata;
+                    data = archive.ReadAll().ToList();
                 }
             }
             catch (Exception ex)
             {
-                linkman.OnComplete(this, new LoadEventArgs(null, null, false, ex, linkman.UserState));
+                loadParams.OnComplete(this, new LoadEventArgs(null, null, false, ex, loadParams.UserState));
                 return;
             }
             
@@ -141,7 +141,7 @@ namespace Elrolor.Client.Communication.WebDS
             // the WebClient completion thread.
             try
             {
-                linkman.OnComplete(this, new LoadEventArgs(metadata, data, false, null, linkman.UserState));
+                loadParams.OnComplete(this, new LoadEventArgs(metadata, data, false, null, loadParams.UserState));
             }
             catch (Exception)
             {
@@ -177,12 +177,12 @@ namespace Elrolor.Client.Communication.WebDS
         /// Only the disposing path does work; the false path leaves the object usable because it
         /// holds no unmanaged state of its own.
         /// </summary>
-        private void Dispose(bool bDispose)
+        private void Dispose(bool disposing)
         {
             if (_disposed)
                 return;
 
-            if (bDispose)
+            if (disposing)
             {
                 // CancelAsync must run before the flag is set, since CheckDisposed inside it would
                 // throw afterwards.

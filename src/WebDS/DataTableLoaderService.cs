@@ -38,12 +38,12 @@ namespace Elrolor.Client.Communication.WebDS
 		/// </summary>
 		/// <param name="ondemandUri">Uri для webservice</param>
 		/// <param name="proxy">прокси</param>
-		/// <param name="username">кредиты</param>
-		public DataTableLoaderService(Uri ondemandUri, WebProxy proxy, ICredentials username, string appVersion)
+		/// <param name="credentials">кредиты</param>
+		public DataTableLoaderService(Uri ondemandUri, WebProxy proxy, ICredentials credentials, string appVersion)
 		{
 			_ondemandUri = ondemandUri;
 			_proxy = proxy;
-			_username = username;
+			_username = credentials;
 			_appVersion = appVersion;
 		}
 

@@ -19,16 +19,16 @@ namespace Elrolor.Client.Communication.WebDS
     {
         private readonly Uri _ondemandUri;
         private readonly WebProxy _proxy;
-        private readonly ICredentials _username;
+        private readonly ICredentials _credentials;
         private readonly string _appVersion;
         private readonly HashSet<IDisposable> _disposableObjectsOnDispose = new HashSet<IDisposable>();
         private static readonly Logger logger = LogManager.GetCurrentClassLogger();
 
-        public InstrumentScreenTemplateService(Uri ondemandUri, WebProxy proxy, ICredentials username, string appVersion)
+        public InstrumentScreenTemplateService(Uri ondemandUri, WebProxy proxy, ICredentials credentials, string appVersion)
         {
             _ondemandUri = ondemandUri;
             _proxy = proxy;
-            _username = username;
+            _credentials = credentials;
             _appVersion = appVersion;
         }
 
@@ -38,7 +38,7 @@ namespace Elrolor.Client.Communication.WebDS
             // parameters, so the ampersands and equals signs are escaped too.
             var serviceUri = new Uri(_ondemandUri, "/Elrolor7Services/InstrumentScreen/GetScreen.ashx?client=" + Uri.EscapeUriString(_appVersion + "&issId=" + issId + "&screenId=" + screenId));
             var wc = new GZipWebClient();
-            wc.Credentials = _username;
+            wc.Credentials = _credentials;
             wc.Proxy = _proxy;
             wc.Encoding = Encoding.UTF8;
 

@@ -23,16 +23,16 @@ namespace Elrolor.Client.Communication.WebDS
     {
         private readonly Uri _ondemandUri;
         private readonly WebProxy _proxy;
-        private readonly ICredentials _username;
+        private readonly ICredentials _credentials;
         private readonly string _appVersion;
         private readonly HashSet<IDisposable> _disposableObjectsOnDispose = new HashSet<IDisposable>();
         private static readonly Logger logger = LogManager.GetCurrentClassLogger();
 
-        public NewsService(Uri ondemandUri, WebProxy proxy, ICredentials username, string appVersion)
+        public NewsService(Uri ondemandUri, WebProxy proxy, ICredentials credentials, string appVersion)
         {
             _ondemandUri = ondemandUri;
             _proxy = proxy;
-            _username = username;
+            _credentials = credentials;
             _appVersion = appVersion;
         }
 
@@ -61,20 +61,20 @@ namespace Elrolor.Client.Communication.WebDS
         {
             var serviceUri = new Uri(_ondemandUri, "/Elrolor7Services/News/CalendarMessageBodyLoad.ashx?client=" +
                                                                   Uri.EscapeUriString(_appVersion));
-            var qparam = new NameValueCollection {
+            var postData = new NameValueCollection {
                                                      { "Id", qparams.Id }
                                                  };
-            LoadDataJsonAsync<MessageBodyLoadReply>(serviceUri, qparam, onComplete, userState, syncCtx);
+            LoadDataJsonAsync<MessageBodyLoadReply>(serviceUri, postData, onComplete, userState, syncCtx);
         }
 
         public void LoadNewsHeadersAsync(string idList, Action<NewsService, MessageHeaderLoadReply[], object, Exception> onComplete, object userState, SynchronizationContext syncCtx = null)
         {
             var serviceUri = new Uri(_ondemandUri, "/Elrolor7Services/News/NewsMessageHeaderLoad.ashx?client=" +
                                                                   Uri.EscapeUriString(_appVersion));
-            var qparam = new NameValueCollection {
+            var postData = new NameValueCollection {
                                                      { "ids", idList }
                                                  };
-            LoadDataJsonAsync<MessageHeaderLoadReply[]>(serviceUri, qparam, onComplete, userState, syncCtx);
+            LoadDataJsonAsync<MessageHeaderLoadReply[]>(serviceUri, postData, onComplete, userState, syncCtx);
         }
 
         public void SearchNews(SearchNewsRequest qparams, Action<NewsService, SearchNewsReply, object, Exception> onComplete, object userState, SynchronizationContext syncCtx = null)
@@ -111,7 +111,7 @@ namespace Elrolor.Client.Communication.WebDS
         private void LoadDataJsonAsync<TResult>(Uri webServiceUri, NameValueCollection httpPostParameters, Action<NewsService, TResult, object, Exception> onComplete, object userState, SynchronizationContext syncCtx = null) where TResult : class
         {
             var wc = new GZipWebClient();
-            wc.Credentials = _username;
+            wc.Credentials = _credentials;
             wc.Proxy = _proxy;
             wc.Encoding = System.Text.Encoding.UTF8;
 
@@ -142,10 +142,10 @@ namespace Elrolor.Client.Communication.WebDS
                     {
                         // Reply bytes are decoded as UTF-8 explicitly rather than through the
                         // client's Encoding.
-                        TResult j;
+                        TResult result;
                         try
                         {
-                            j = JsonConvert.DeserializeObject<TResult>(System.Text.Encoding.UTF8.GetString(e.Result));
+                            result = JsonConvert.DeserializeObject<TResult>(System.Text.Encoding.UTF8.GetString(e.Result));
                         }
                         catch (Exception ex)
                         {
@@ -153,7 +153,7 @@ namespace Elrolor.Client.Communication.WebDS
                             onComplete(this, null, userState, ex);
                             return;
                         }
-                        onComplete(this, j, userState, null);
+                        onComplete(this, result, userState, null);
                     }
                     else
                     {
@@ -210,10 +210,10 @@ namespace Elrolor.Client.Communication.WebDS
                 {
                     try
                     {
-                        var dWebClient = disposable as WebClient;
-                        if (dWebClient != null)
+                        var webClient = disposable as WebClient;
+                        if (webClient != null)
                         {
-                            dWebClient.CancelAsync();
+                            webClient.CancelAsync();
                         }
                         disposable.Dispose();
                     }

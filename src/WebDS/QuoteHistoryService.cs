@@ -28,12 +28,12 @@ namespace Elrolor.Client.Communication.WebDS
 		/// Maps each in-flight client to its cancel action; guarded by locking the dictionary
 		/// itself because completions arrive on other threads.
 		/// </summary>
-		private readonly Dictionary<IDisposable, System.Action> _cancalators =
+		private readonly Dictionary<IDisposable, System.Action> _cancelActions =
 			new Dictionary<IDisposable, System.Action>();
 
 		private readonly Uri _ondemandUri;
 		private readonly WebProxy _proxy;
-		private readonly ICredentials _username;
+		private readonly ICredentials _credentials;
 		private readonly bool _loadArchiveAsTable;
 		private readonly IServiceErrorReport _errorReport;
 		private bool _disposed;
@@ -44,13 +44,13 @@ namespace Elrolor.Client.Communication.WebDS
 		public const string YIELD_FIELD = "YIELD";
 		public const string OHLC_FIELD = "OHLC";
 
-		public QuoteHistoryService(Uri ondemandUri, WebProxy proxy, ICredentials username,
+		public QuoteHistoryService(Uri ondemandUri, WebProxy proxy, ICredentials credentials,
 		                           bool loadArchiveAsTable, IServiceErrorReport errorReport,
 		                           string appVersion)
 		{
 			_ondemandUri = ondemandUri;
 			_proxy = proxy;
-			_username = username;
+			_credentials = credentials;
 			_loadArchiveAsTable = loadArchiveAsTable;
 			_errorReport = errorReport;
 			_appVersion = appVersion;
@@ -62,14 +62,14 @@ namespace Elrolor.Client.Communication.WebDS
 		/// </summary>
 		public void HistoryCancel(bool raiseEvent)
 		{
-			lock (_cancalators)
+			lock (_cancelActions)
 			{
-				foreach (KeyValuePair<IDisposable, System.Action> pair in _cancalators)
+				foreach (KeyValuePair<IDisposable, System.Action> pair in _cancelActions)
 				{
 					pair.Value();
 					pair.Key.Dispose();
 				}
-				_cancalators.Clear();
+				_cancelActions.Clear();
 			}
 			if (raiseEvent && LoadCanceled != null)
 				LoadCanceled(this, EventArgs.Empty);
@@ -78,20 +78,20 @@ namespace Elrolor.Client.Communication.WebDS
 		/// <summary>
 		/// Загрузка истории (не тиков)
 		/// </summary>
-		public void LoadHistory(QuoteService.HistoryQuery q)
+		public void LoadHistory(QuoteService.HistoryQuery query)
 		{
-			if (q == null)
+			if (query == null)
 				throw new ArgumentNullException("query");
 
-			if (q.QuerySettings == null)
+			if (query.QuerySettings == null)
 				throw new ArgumentException("QuerySettings property cant be null");
 
 			// Freq 0 selects trade (tick) history; any other value, including negative, goes to
 			// quote history where it is clamped.
-			if (q.QuerySettings.Freq == 0)
-				LoadTradeHistory(q.IssId, q.Fields.ToArray(), q.Start, q.End, q.QuerySettings, q.SymbolName);
+			if (query.QuerySettings.Freq == 0)
+				LoadTradeHistory(query.IssId, query.Fields.ToArray(), query.Start, query.End, query.QuerySettings, query.SymbolName);
 			else
-				LoadQuoteHistory(q.IssId, q.Fields.ToArray(), q.Start, q.End, q.QuerySettings, q.SymbolName);
+				LoadQuoteHistory(query.IssId, query.Fields.ToArray(), query.Start, query.End, query.QuerySettings, query.SymbolName);
 		}
 
 		/// <summary>
@@ -202,19 +202,19 @@ namespace Elrolor.Client.Communication.WebDS
 		/// Загружает историю котировок расчитанных на сервере
 		/// </summary>
 		/// <param name="settings">Параметры истории</param>
-		private void LoadQuoteHistory(QuoteService.SnapshotHistoryParams shapshotParams,
+		private void LoadQuoteHistory(QuoteService.SnapshotHistoryParams snapshotParams,
 		                              MarketDataQuerySettings settings,
 		                              string symbolName)
 		{
 			if (_loadArchiveAsTable)
 			{
-				LoadHistoryAsync<DataRow>(shapshotParams,
+				LoadHistoryAsync<DataRow>(snapshotParams,
 				                          LoadHistoryAsync_Completed<DataRow>,
 				                          settings, symbolName);
 			}
 			else
 			{
-				LoadHistoryAsync<MarketData>(shapshotParams,
+				LoadHistoryAsync<MarketData>(snapshotParams,
 				                 LoadHistoryAsync_Completed<MarketData>,
 				                 settings, symbolName);
 			}
@@ -224,22 +224,22 @@ namespace Elrolor.Client.Communication.WebDS
 		/// Асинхронная загрузка
 		/// </summary>
 		/// <param name="onComplete">Функция обратного вызова</param>
-		private void LoadHistoryAsync<T>(QuoteService.IHistoryParams shapshotParams,
+		private void LoadHistoryAsync<T>(QuoteService.IHistoryParams historyParams,
 		                                 EventHandler<ArrayArchiveWebClient<T>.LoadEventArgs> onComplete,
 		                                 MarketDataQuerySettings settings,
 		                                 string symbolName)
 				where T : class
 		{
-			var client = new ArrayArchiveWebClient<T>(_username, _proxy);
+			var client = new ArrayArchiveWebClient<T>(_credentials, _proxy);
 
 			var sb = new StringBuilder(1024);
 			// Times are sent as UTC in the sortable "u" format so the query does not depend on the
 			// local zone or culture.
-			sb.AppendFormat("from={0}", Uri.EscapeUriString(shapshotParams.StartTime.ToUniversalTime().ToString("u")));
-			sb.AppendFormat("&to={0}", Uri.EscapeUriString(shapshotParams.EndTime.ToUniversalTime().ToString("u")));
-			sb.AppendFormat("&fields={0}", Uri.EscapeUriString(string.Join(",", shapshotParams.Fields)));
+			sb.AppendFormat("from={0}", Uri.EscapeUriString(historyParams.StartTime.ToUniversalTime().ToString("u")));
+			sb.AppendFormat("&to={0}", Uri.EscapeUriString(historyParams.EndTime.ToUniversalTime().ToString("u")));
+			sb.AppendFormat("&fields={0}", Uri.EscapeUriString(string.Join(",", historyParams.Fields)));
 			// Invariant culture keeps the id free of culture-specific formatting.
-			sb.AppendFormat("&issId={0}", Uri.EscapeUriString(shapshotParams.IdIss.
+			sb.AppendFormat("&issId={0}", Uri.EscapeUriString(historyParams.IdIss.
 					ToString(CultureInfo.InvariantCulture)));
 			sb.AppendFormat("&format={0}", "ProtoBuf");
 			sb.AppendFormat("&client={0}", Uri.EscapeUriString(_appVersion));
@@ -252,15 +252,15 @@ namespace Elrolor.Client.Communication.WebDS
 
 			// The client is registered before LoadAsync starts so that a completion or a cancel
 			// always finds it in the map.
-			lock (_cancalators)
-				_cancalators.Add(client, client.CancelAsync);
+			lock (_cancelActions)
+				_cancelActions.Add(client, client.CancelAsync);
 
 			// The query and settings travel as UserState so that the completion handler can
 			// rebuild the same request on retry.
 			client.LoadAsync(servUri, onComplete,
 			                 new KeyValuePair<QuoteService.IHistoryParams, MarketDataQuerySettings>
 					                 (
-					                 shapshotParams,
+					                 historyParams,
 					                 settings));
 		}
 
@@ -281,9 +281,9 @@ namespace Elrolor.Client.Communication.WebDS
 
 				// Removed under the lock so that a concurrent HistoryCancel does not cancel or
 				// dispose it a second time.
-				lock (_cancalators)
+				lock (_cancelActions)
 					if (sender is IDisposable)
-						_cancalators.Remove(sender as IDisposable);
+						_cancelActions.Remove(sender as IDisposable);
 
 				// Shows the error with Retry/Cancel; Retry reissues the same query and settings,
 				// and anything else raises LoadCanceled.
@@ -379,8 +379,7 @@ namespace Elrolor.Client.Communication.WebDS
 					{
 						if (typeof (T) == typeof (MarketData))
 						{
-							var dataTable = ((IList<MarketData>) e.Data).ToDataTable(originParams.Key.Fields);
-							args.ResultTable = dataTable;
+							args.ResultTable = ((IList<MarketData>) e.Data).ToDataTable(originParams.Key.Fields);
 						}
 						else if (typeof (T) == typeof (DataRow))
 						{

@@ -25,9 +25,9 @@ namespace Elrolor.Client.Communication.WebDS
 		/// </summary>
 		/// <param name="ondemandUri">Uri для webservice</param>
 		/// <param name="proxy">прокси</param>
-		/// <param name="username">кредиты</param>
-		public YieldService(Uri ondemandUri, WebProxy proxy, ICredentials username, string appVersion)
-				: base(ondemandUri, proxy, username, appVersion)
+		/// <param name="credentials">кредиты</param>
+		public YieldService(Uri ondemandUri, WebProxy proxy, ICredentials credentials, string appVersion)
+				: base(ondemandUri, proxy, credentials, appVersion)
 		{
 		}
 
@@ -89,8 +89,8 @@ namespace Elrolor.Client.Communication.WebDS
 
 			// Wraps the callback to add yieldId; the sender is always this service, so the cast
 			// holds.
-			var user = new TemplateCompleteFunc((sender, data, state, error) => onComplete((YieldService)sender, data, yieldId, state, error));
-			var handler = GetEventHandler(userState, user);
+			var templateFunc = new TemplateCompleteFunc((sender, data, state, error) => onComplete((YieldService)sender, data, yieldId, state, error));
+			var handler = GetEventHandler(userState, templateFunc);
 			InvokeWebService(servUri, handler);
 		}
 
@@ -104,8 +104,8 @@ namespace Elrolor.Client.Communication.WebDS
 
 	public class ForecastService : DataTableLoaderService
 	{
-		public ForecastService(Uri ondemandUri, WebProxy proxy, ICredentials username, string appVersion)
-				: base(ondemandUri, proxy, username, appVersion)
+		public ForecastService(Uri ondemandUri, WebProxy proxy, ICredentials credentials, string appVersion)
+				: base(ondemandUri, proxy, credentials, appVersion)
 		{
 		}
 
@@ -136,7 +136,7 @@ namespace Elrolor.Client.Communication.WebDS
 			//строим запрос
 			var sb = new StringBuilder(1024);
 			sb.AppendFormat("id_fin_tool={0}", Uri.EscapeUriString(id_fin_tool.ToString()));
-			sb.AppendFormat("&sel_currency={0}", Uri.EscapeUriString(sel_currency.ToString()));
+			sb.AppendFormat("&sel_currency={0}", Uri.EscapeUriString(sel_currency));
 
 			sb.AppendFormat("&format={0}", "ProtoBuf");
 			sb.AppendFormat("&client={0}", Uri.EscapeUriString(_appVersion));

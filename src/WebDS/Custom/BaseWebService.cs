@@ -129,11 +129,11 @@ namespace Elrolor.Client.Communication.WebDS.Custom
         }
         if (e.Error != null)
         {
-          var exp = new ExceptionEventArgs(e.Error);
-          DoOnError(exp);
+          var errorArgs = new ExceptionEventArgs(e.Error);
+          DoOnError(errorArgs);
           // OnError handlers may set Retry; the default Cancel ends the call. Retry resends the
           // same UserState through a new proxy with no new busy event, and ready waits for its end.
-          switch (exp.UserContinueAction)
+          switch (errorArgs.UserContinueAction)
           {
             case ServiceErrorReportResult.Retry:
               InitService();

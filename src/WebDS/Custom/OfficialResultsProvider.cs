@@ -242,7 +242,7 @@ namespace Elrolor.Client.Communication.WebDS.Custom
         {
             _service = new MarketOfficialResults();
             _service.GetQuotesCompleted += _service_GetQuotesCompleted;
-            _service.GetHeaderInfoCompleted += new GetHeaderInfoCompletedEventHandler(_service_GetHeaderInfoCompleted);
+            _service.GetHeaderInfoCompleted += _service_GetHeaderInfoCompleted;
             _service.GetHeaderInfo2Completed += _service_GetHeaderInfo2Completed;
             _service.GetQuotesByIssCompleted += _service_GetQuotesByIssCompleted;
             _service.PreviousSessionDateCompleted += _service_PreviousSessionDateCompleted;
