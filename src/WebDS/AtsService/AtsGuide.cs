@@ -239,11 +239,11 @@ namespace Elrolor.Client.Communication.WebDS.AtsService
             throw new Exception("Invalid entity type");
         }
 
-        private static PwrObject FindObjectById(IEnumerable<PwrObject> pwrObject, string id)
+        private static PwrObject FindObjectById(IEnumerable<PwrObject> pwrObjects, string id)
         {
             // Ids match by exact ordinal comparison, so case matters. The first match wins, and
             // the result is null when nothing matches.
-            return pwrObject.FirstOrDefault(o => string.Equals(o.Id, id));
+            return pwrObjects.FirstOrDefault(o => string.Equals(o.Id, id));
         }
 
         /// <summary>

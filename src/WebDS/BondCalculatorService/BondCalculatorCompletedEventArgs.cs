@@ -5,9 +5,9 @@ using System.Diagnostics;
 using System.Web.Services.Protocols;
 
 namespace Elrolor.Client.Communication.WebDS.BondCalculatorService {
-    [System.CodeDom.Compiler.GeneratedCode("wsdl", "4.0.30319.17929")]
-    [System.Diagnostics.DebuggerStepThrough]
-    [System.ComponentModel.DesignerCategory("code")]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.17929")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class GetBondInfoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
 
@@ -18,14 +18,14 @@ namespace Elrolor.Client.Communication.WebDS.BondCalculatorService {
 
         public GetBondInfoResponse Result {
             get {
-                RaiseExceptionIfNecessary();
+                this.RaiseExceptionIfNecessary();
                 return ((GetBondInfoResponse)(this.results[0]));
             }
         }
     }
-    [System.CodeDom.Compiler.GeneratedCode("wsdl", "4.0.30319.17929")]
-    [System.Diagnostics.DebuggerStepThrough]
-    [System.ComponentModel.DesignerCategory("code")]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.17929")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class CalculateBondCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
 
@@ -36,7 +36,7 @@ namespace Elrolor.Client.Communication.WebDS.BondCalculatorService {
 
         public CalculateBondResponse Result {
             get {
-                RaiseExceptionIfNecessary();
+                this.RaiseExceptionIfNecessary();
                 return ((CalculateBondResponse)(this.results[0]));
             }
         }
