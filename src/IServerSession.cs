@@ -75,7 +75,7 @@ namespace Elrolor.Client.Communication
         bool IsConnected { get; }
 
         /// <summary>
-        /// сонект сессии
+        /// коннект сессии
         /// </summary>
         void Connect();
 

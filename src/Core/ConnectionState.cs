@@ -11,7 +11,7 @@ namespace Elrolor.Client.Communication.Core
         Connected = 0,
 
         /// <summary>
-        /// войдено
+        /// входит
         /// </summary>
         Logging = 1,
 

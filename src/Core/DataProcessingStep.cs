@@ -16,7 +16,7 @@ namespace Elrolor.Client.Communication.Core
         Logged = 0x01,
 
         /// <summary>
-        /// войдическ
+        /// входит
         /// </summary>
         Logging = 0x00,
 
@@ -26,7 +26,7 @@ namespace Elrolor.Client.Communication.Core
         HttpProxyConnecting = 0x60,
 
         /// <summary>
-        /// конект сна 4
+        /// коннект сокс 4
         /// </summary>
         Sock4Connecting = 0x40,
 
@@ -36,7 +36,7 @@ namespace Elrolor.Client.Communication.Core
         Sock5Initializing = 0x50,
 
         /// <summary>
-        /// с сок5 Конакшнинг
+        /// сок5 коннектинг
         /// </summary>
         Sock5Connecting = 0x52,
 

@@ -17,16 +17,16 @@ namespace Elrolor.Client.Communication.Core.Connectors
     internal class BaseConnector
     {
         /// <summary>
-        /// гет долфейм хеш инфы
+        /// сведения о томе диска
         /// </summary>
-        /// <param name="pathName">путь</param>
-        /// <param name="volumeNameBuffer">билдер названия файлов</param>
-        /// <param name="volumeNameSize">размер названия файла</param>
-        /// <param name="volumeSerialNumber">серийный номер файла</param>
-        /// <param name="maximumComponentLength">размерность компоненta</param>
-        /// <param name="fileSystemFlags">файловые флаги</param>
-        /// <param name="fileSystemNameBuffer">файловый билдер</param>
-        /// <param name="fileSystemNameSize">размер файла</param>
+        /// <param name="pathName">корень тома</param>
+        /// <param name="volumeNameBuffer">буфер имени тома</param>
+        /// <param name="volumeNameSize">размер буфера имени тома</param>
+        /// <param name="volumeSerialNumber">серийный номер тома</param>
+        /// <param name="maximumComponentLength">максимальная длина компонента пути</param>
+        /// <param name="fileSystemFlags">флаги файловой системы</param>
+        /// <param name="fileSystemNameBuffer">буфер имени файловой системы</param>
+        /// <param name="fileSystemNameSize">размер буфера имени файловой системы</param>
         /// <returns>результат вызова</returns>
         [DllImport("kernel32.dll", EntryPoint = "GetVolumeInformation")]
         public static extern long GetVolumeInformation(string pathName,
